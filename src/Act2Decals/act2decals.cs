@@ -65,7 +65,7 @@ namespace Act2Decals
 						{
 							_DecalsObject.GetChild(i).GetComponent<SpriteRenderer>().enabled = true;
 							Texture2D _t2d = _DecalsList[i] as Texture2D;
-							_DecalsObject.GetChild(i).GetComponent<SpriteRenderer>().sprite = Sprite.Create(_t2d, new Rect(0f, 0f, (float)_t2d.width, (float)_t2d.height), new Vector2(0.5f, 0.5f), 100f);
+							_DecalsObject.GetChild(i).GetComponent<SpriteRenderer>().sprite = Sprite.Create(_t2d, new Rect(0f, 0f, _t2d.width, _t2d.height), new Vector2(0.5f, 0.5f), 100f);
 						}
 						else
 						{
