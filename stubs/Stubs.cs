@@ -45,7 +45,7 @@ namespace UnityEngine
 		public int childCount => children.Count;
 		public Transform GetChild(int index) => children[index];
 		public Transform Find(string name) => children.Find(child => child.gameObject.name == name);
-		public static explicit operator bool(Transform transform) => transform != null;
+		public static implicit operator bool(Transform transform) => transform != null;
 	}
 
 	public class SpriteRenderer : Component

@@ -33,7 +33,7 @@ namespace Act2Decals
 				{
 					instance.Logger.LogInfo("before decal texture");
 					List<Texture> _DecalsList = renderInfo.baseInfo.Decals;
-					if(!(bool)__instance.gameObject.transform.Find("CardDecals")){
+					if(!__instance.gameObject.transform.Find("CardDecals")){
 
 						instance.Logger.LogInfo("lets make renderers");
 						GameObject _Decals = new GameObject("CardDecals");
