@@ -40,15 +40,15 @@ namespace Act2Decals
 						_Decals.transform.parent = __instance.gameObject.transform;
 						for (int i = 1; i < 6; i++)
 						{
-							GameObject _temp = new GameObject("Decal_" + i);
-							_temp.transform.parent = _Decals.transform;
-							_temp.AddComponent<SpriteRenderer>();
-							_temp.GetComponent<SpriteRenderer>().sortingOrder = 9;
-							_temp.AddComponent<PixelSnapSprite>();
-							_temp.layer = 17;
+							GameObject _Decal = new GameObject("Decal_" + i);
+							_Decal.transform.parent = _Decals.transform;
+							_Decal.AddComponent<SpriteRenderer>();
+							_Decal.GetComponent<SpriteRenderer>().sortingOrder = 9;
+							_Decal.AddComponent<PixelSnapSprite>();
+							_Decal.layer = 17;
 							
-							if (playableCard == null) _temp.layer = 24;
-							_temp.transform.position = __instance.portraitRenderer.gameObject.transform.position;
+							if (playableCard == null) _Decal.layer = 24;
+							_Decal.transform.position = __instance.portraitRenderer.gameObject.transform.position;
 						}
 					}
 					
